@@ -388,5 +388,32 @@ namespace PictureColorHandler.Tests
                 Assert.Equal("帮助", about.Text);
             }
         }
+
+        [Fact]
+        public void Close_PromotesTheNewUpdaterAndStartsIt()
+        {
+            string updater = Path.Combine(Application.StartupPath, "update.exe");
+            string log = Path.Combine(Application.StartupPath, "update.log");
+            try
+            {
+                Show().Close();
+                Assert.False(File.Exists(updater));
+
+                File.Copy(Path.Combine(Application.StartupPath, "updater", "update.exe"), updater + ".new");
+                Show().Close();
+                Assert.False(File.Exists(updater + ".new"));
+                Assert.True(File.Exists(updater));
+                for (int i = 0; i < 100 && !File.Exists(log); i++)
+                    System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(200);
+                Assert.Equal("电脑自动关机软件:AutoShutdown", File.ReadAllText(log).Trim());
+            }
+            finally
+            {
+                File.Delete(updater);
+                File.Delete(updater + ".new");
+                File.Delete(log);
+            }
+        }
     }
 }
