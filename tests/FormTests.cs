@@ -173,14 +173,10 @@ namespace PictureColorHandler.Tests
         [Fact]
         public void HeiBai_WeighsChannelsSeparately()
         {
-            using (Form1 form = ShowWith((x, y) => Color.FromArgb(255, 255, 255)))
+            using (Form1 form = ShowWith((x, y) => Color.FromArgb(201, 101, 51)))
             {
                 Click(form, "btnHeiBai");
-                AssertColour(254, 254, 254, Image(form).GetPixel(5, 5));
-            }
-            using (Form1 form = ShowWith((x, y) => Color.FromArgb(200, 100, 50)))
-            {
-                Click(form, "btnHeiBai");
+                // 140 + 20 + 5: each term is truncated on its own, their sum would give 166.
                 AssertColour(165, 165, 165, Image(form).GetPixel(5, 5));
             }
         }
