@@ -714,9 +714,9 @@ namespace PictureColorHandler
             try
             {
                 Bitmap bufbpt = (Bitmap)pictureBox1.Image.Clone();//复制图像
-                // The picture is cut into 30 vertical strips of Width / 30 pixels; e.g. a width of
-                // 600 gives strips of 20.
-                int width = bufbpt.Width / 30;                    //每个百叶窗条宽度
+                // The picture is cut into 30 vertical strips of Width / 30 pixels, rounded up so
+                // that they reach the right edge; e.g. a width of 600 gives strips of 20.
+                int width = (bufbpt.Width + 29) / 30;                    //每个百叶窗条宽度
                 int height = bufbpt.Height;                    //百叶窗条高度
 
                 pictureBox1.CreateGraphics().Clear(Color.Gray);   //清除PictureBox中的图像
@@ -733,7 +733,7 @@ namespace PictureColorHandler
                 // 20-pixel strips), during which the form handles no input.
                 for (int ii = 0; ii < width; ii++)                        //列循环
                 {
-                    for (int i = 0; i < 30; i++)                         //百叶窗条循环
+                    for (int i = 0; i < 30 && P[i].X + ii < bufbpt.Width; i++)                         //百叶窗条循环
                     {
                         for (int j = 0; j < height; j++)                    //行循环
                         {
@@ -768,8 +768,9 @@ namespace PictureColorHandler
             {
                 Bitmap bufbpt = (Bitmap)pictureBox1.Image.Clone();//复制图像
                 // This is the same scheme turned sideways: 20 horizontal strips of Height / 20
-                // rows, each pass copying one more row of every strip across the full width.
-                int width = bufbpt.Height / 20;                    //每个百叶窗条宽度
+                // rows, rounded up, each pass copying one more row of every strip across the full
+                // width.
+                int width = (bufbpt.Height + 19) / 20;                    //每个百叶窗条宽度
 
                 int height = bufbpt.Width;                    //百叶窗条高度
 
@@ -784,7 +785,7 @@ namespace PictureColorHandler
                 Bitmap newbpt = new Bitmap(bufbpt.Width, bufbpt.Height);//创建新位图
                 for (int ii = 0; ii < width; ii++)                        //列循环
                 {
-                    for (int i = 0; i < 20; i++)                         //百叶窗条循环
+                    for (int i = 0; i < 20 && P[i].Y + ii < bufbpt.Height; i++)                         //百叶窗条循环
                     {
                         for (int j = 0; j < height; j++)                    //行循环
                         {
@@ -817,12 +818,13 @@ namespace PictureColorHandler
             try
             {
                 Bitmap bufbpt = (Bitmap)pictureBox1.Image.Clone();//复制图像
-                int width = bufbpt.Width / 30;                    //图像以30*30分块，width为每一块的宽度
-                int height = bufbpt.Height / 30;                  //height为每一块的高度
+                int width = (bufbpt.Width + 29) / 30;                    //图像以30*30分块，width为每一块的宽度
+                int height = (bufbpt.Height + 29) / 30;                  //height为每一块的高度
                 pictureBox1.CreateGraphics().Clear(Color.White);  //清除PictureBox中的图像
 
                 // This is a 30 x 30 grid: D[i * 30 + j] holds the top-left of the block in column
-                // i, row j, with blocks of (Width / 30) x (Height / 30).
+                // i, row j, with blocks of (Width / 30) x (Height / 30) rounded up; the parts of
+                // the last blocks that lie past the picture's edge are skipped.
                 Point[] D = new Point[900];
                 for (int i = 0; i < 30; i++)
                 {
@@ -840,9 +842,9 @@ namespace PictureColorHandler
                 for (int ii = 0; ii < 2000; ii++)                    //先随机生成2000个图像块，其实现过程与生成马赛克是一样的，不同的是只在PictureBox中显示
                 {
                     int p = random.Next(900);                //随机产生p,p用于定位某一图像块
-                    for (int i = 0; i < width; i++)
+                    for (int i = 0; i < width && D[p].X + i < bufbpt.Width; i++)
                     {
-                        for (int j = 0; j < height; j++)
+                        for (int j = 0; j < height && D[p].Y + j < bufbpt.Height; j++)
                         {
                             //在PictureBox中画该块图像
                             newbpt.SetPixel(D[p].X + i, D[p].Y + j, bufbpt.GetPixel(D[p].X + i, D[p].Y + j));
@@ -854,9 +856,9 @@ namespace PictureColorHandler
 
                 for (int p = 0; p < 900; p++) //该循环生成不同的图像块
                 {
-                    for (int i = 0; i < width; i++)
+                    for (int i = 0; i < width && D[p].X + i < bufbpt.Width; i++)
                     {
-                        for (int j = 0; j < height; j++)
+                        for (int j = 0; j < height && D[p].Y + j < bufbpt.Height; j++)
                         {
                             //在PictureBox中和bpt中都画该块图像
                             newbpt.SetPixel(D[p].X + i, D[p].Y + j, bufbpt.GetPixel(D[p].X + i, D[p].Y + j));

@@ -295,43 +295,35 @@ namespace PictureColorHandler.Tests
             }
         }
 
+        /// <summary>Clicks the button on a 47 x 35 picture, a size no grid of 20 or 30 divides, and checks that all of it is revealed.</summary>
+        static void AssertRevealsAll(string button)
+        {
+            using (Form1 form = ShowWith(Position, 47, 35))
+            {
+                Click(form, button);
+                Bitmap image = Image(form);
+                for (int x = 0; x < 47; x++)
+                    for (int y = 0; y < 35; y++)
+                        Assert.Equal(Position(x, y).ToArgb(), image.GetPixel(x, y).ToArgb());
+            }
+        }
+
         [Fact]
         public void BaiYeChuang_RevealsThirtyVerticalStrips()
         {
-            using (Form1 form = ShowWith(Position, 40, 30))
-            {
-                Click(form, "btnBaiYeChuang");
-                Bitmap image = Image(form);
-                // 40 / 30 gives strips one column wide, so 30 columns are revealed.
-                Assert.Equal(Position(29, 29).ToArgb(), image.GetPixel(29, 29).ToArgb());
-                Assert.Equal(0, image.GetPixel(30, 0).A);
-            }
+            AssertRevealsAll("btnBaiYeChuang");
         }
 
         [Fact]
         public void BaiYeChuang_ShuiPing_RevealsTwentyHorizontalStrips()
         {
-            using (Form1 form = ShowWith(Position, 40, 30))
-            {
-                Click(form, "btnBaiYeChuang_ShuiPing");
-                Bitmap image = Image(form);
-                Assert.Equal(Position(39, 19).ToArgb(), image.GetPixel(39, 19).ToArgb());
-                Assert.Equal(0, image.GetPixel(0, 20).A);
-            }
+            AssertRevealsAll("btnBaiYeChuang_ShuiPing");
         }
 
         [Fact]
         public void MaSaiKe_RevealsEveryBlockOfTheGrid()
         {
-            using (Form1 form = ShowWith(Position, 60, 40))
-            {
-                Click(form, "btnMaSaiKe");
-                Bitmap image = Image(form);
-                // Blocks of 2 x 1 on a 30 x 30 grid cover 60 x 30.
-                for (int x = 0; x < 60; x++)
-                    for (int y = 0; y < 40; y++)
-                        Assert.Equal(y < 30 ? Position(x, y).ToArgb() : 0, image.GetPixel(x, y).ToArgb());
-            }
+            AssertRevealsAll("btnMaSaiKe");
         }
 
         [Fact]
