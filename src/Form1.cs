@@ -111,10 +111,10 @@ namespace PictureColorHandler
             //sFileName= update.exe
             string sFileNameNew;
             sFileNameNew = sFileName + ".new";
-            if (!File.Exists(sFileNameNew)) return;
+            if (!File.Exists(Application.StartupPath + "\\" + sFileNameNew)) return;
 
             bool bFileExists;
-            bFileExists = File.Exists(sFileName);
+            bFileExists = File.Exists(Application.StartupPath + "\\" + sFileName);
 
             string currdir = Application.StartupPath;
             string filename = currdir + "\\" + sFileName;
@@ -175,8 +175,7 @@ namespace PictureColorHandler
                             "|Tiff files (*.tif;*.tiff)|*.tif;*.tiff" +
                             "|Windows Metafile Format(*.WMF)|*.wmf";
 
-            // This puts the current directory back after the dialog closes; RenameNewFile checks
-            // bare file names against it.
+            // This puts the current directory back after the dialog closes.
             dlg.RestoreDirectory = true;
 
             if (dlg.ShowDialog() == DialogResult.OK)
