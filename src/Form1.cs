@@ -352,9 +352,9 @@ namespace PictureColorHandler
             Bitmap image1 = new Bitmap(picWidth, picHeight);
             Bitmap image2 = (Bitmap)pictureBox1.Image;
            
-            for (int i = 1; i < picWidth; i++)
+            for (int i = 0; i < picWidth; i++)
             {
-                for (int j = 1; j < picHeight; j++)
+                for (int j = 0; j < picHeight; j++)
                 {
                     Color color1 = image2.GetPixel(i, j);
                     // Subtracting each channel from 255 keeps the result in 0..255; e.g. (10, 200,
@@ -473,7 +473,7 @@ namespace PictureColorHandler
                         newG = newG < 0 ? 0 : newG;
                         newB = newB > 255 ? 255 : newB;
                         newB = newB < 0 ? 0 : newB;
-                        image1.SetPixel(i - 1, j - 1, Color.FromArgb(newR, newG, newB));
+                        image1.SetPixel(i, j, Color.FromArgb(newR, newG, newB));
                     }
                 }
                 pictureBox1.Image = image1;
@@ -583,7 +583,7 @@ namespace PictureColorHandler
                         newG = newG < 0 ? 0 : newG;
                         newB = newB > 255 ? 255 : newB;
                         newB = newB < 0 ? 0 : newB;
-                        image1.SetPixel(i - 1, j - 1, Color.FromArgb(newR, newG, newB));
+                        image1.SetPixel(i, j, Color.FromArgb(newR, newG, newB));
                     }
                 }
                 pictureBox1.Image = image1;
@@ -693,6 +693,7 @@ namespace PictureColorHandler
                     // the PictureBox keeps its old Image until the loop ends.
                     g.DrawImage(bitmap, new Rectangle(0, 0, ImageWidth, ImageHeight));
                 }
+                g.Dispose();
                 pictureBox1.Image = bitmap;
             }
             catch (System.Exception ex)
@@ -718,7 +719,7 @@ namespace PictureColorHandler
                 int width = (bufbpt.Width + 29) / 30;                    //每个百叶窗条宽度
                 int height = bufbpt.Height;                    //百叶窗条高度
 
-                pictureBox1.CreateGraphics().Clear(Color.Gray);   //清除PictureBox中的图像
+                using (Graphics g = pictureBox1.CreateGraphics()) g.Clear(Color.Gray);   //清除PictureBox中的图像
 
                 Point[] P = new Point[30];
                 for (int i = 0; i < 30; i++)
@@ -773,7 +774,7 @@ namespace PictureColorHandler
 
                 int height = bufbpt.Width;                    //百叶窗条高度
 
-                pictureBox1.CreateGraphics().Clear(Color.Gray);   //清除PictureBox中的图像
+                using (Graphics g = pictureBox1.CreateGraphics()) g.Clear(Color.Gray);   //清除PictureBox中的图像
 
                 Point[] P = new Point[20];
                 for (int i = 0; i < 20; i++)
@@ -819,7 +820,7 @@ namespace PictureColorHandler
                 Bitmap bufbpt = (Bitmap)pictureBox1.Image.Clone();//复制图像
                 int width = (bufbpt.Width + 29) / 30;                    //图像以30*30分块，width为每一块的宽度
                 int height = (bufbpt.Height + 29) / 30;                  //height为每一块的高度
-                pictureBox1.CreateGraphics().Clear(Color.White);  //清除PictureBox中的图像
+                using (Graphics g = pictureBox1.CreateGraphics()) g.Clear(Color.White);  //清除PictureBox中的图像
 
                 // This is a 30 x 30 grid: D[i * 30 + j] holds the top-left of the block in column
                 // i, row j, with blocks of (Width / 30) x (Height / 30) rounded up; the parts of
@@ -911,6 +912,7 @@ namespace PictureColorHandler
                 }
                 g.Clear(Color.White);
                 g.DrawImage(dstbmp, new Rectangle(0, 0, width1, height1));
+                g.Dispose();
                 pictureBox1.Image = dstbmp;
             }
             catch (System.Exception ex)
@@ -955,6 +957,7 @@ namespace PictureColorHandler
                 // The result is only painted on the control's surface and pictureBox1.Image is not
                 // changed, so the next repaint, save or filter uses the previous image.
                 g.DrawImage(bufbpt, P);//绘制Bitmap到新画板中,  //根据P中的点对图像进行扭曲处理
+                g.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -983,9 +986,9 @@ namespace PictureColorHandler
 
                 int i, j, d_pixel;
                 Color pixel, pointnew;
-                for (i = 0; i < width - 1; i++) //遍历每行的每个点
+                for (i = 0; i < width; i++) //遍历每行的每个点
                 {
-                    for (j = 0; j < height - 1; j++)
+                    for (j = 0; j < height; j++)
                     {
                         pixel = dstbmp.GetPixel(i, j); //获取点坐标得点的像素
                         int gray_ = (pixel.R + pixel.G + pixel.B) / 3; //获取该像素的平均值
@@ -1009,6 +1012,7 @@ namespace PictureColorHandler
                 }
                 g.Clear(Color.WhiteSmoke);
                 g.DrawImage(dstbmp, new Rectangle(0, 0, width, height));
+                g.Dispose();
                 pictureBox1.Image = dstbmp;
             }
             catch (System.Exception ex)
