@@ -283,7 +283,7 @@ namespace PictureColorHandler
             saveFileDialog1.FileName = sDefaultFilename;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string FileName = saveFileDialog1.FileName.ToString();
+                string FileName = saveFileDialog1.FileName;
                 if (FileName == "" || FileName == null)
                     return;
                 string extString = System.IO.Path.GetExtension(FileName).ToLower();
@@ -659,13 +659,13 @@ namespace PictureColorHandler
                 // 获取需要用到的图像的尺寸
                 int ImageWidth = Img.Width;
                 int ImageHeight = Img.Height;
-                RectangleF srcRect = new RectangleF(0.0f, 0.0f, (float)ImageWidth,
-                                                    (float)ImageHeight);
+                RectangleF srcRect = new RectangleF(0.0f, 0.0f, ImageWidth,
+                                                    ImageHeight);
                 Bitmap bitmap = ((Bitmap)(Img)).Clone(srcRect, System.Drawing.Imaging.PixelFormat.Undefined);
                 Point pointcenter = new Point(ImageWidth / 2, ImageHeight / 2);
                 // The radius is half the shorter side; pixels at that distance or farther from the
                 // centre are left as they are.
-                int frad = (int)Math.Min(ImageWidth / 2, ImageHeight / 2);
+                int frad = Math.Min(ImageWidth / 2, ImageHeight / 2);
                 for (int i = ImageWidth - 1; i >= 1; i--)
                 {
                     for (int j = ImageHeight - 1; j >= 1; j--)
@@ -889,7 +889,7 @@ namespace PictureColorHandler
                 Graphics g = pictureBox1.CreateGraphics();//实例化一个绘图环境
                 int width1 = srcbmp.Width;//获取图形的宽度
                 int height1 = srcbmp.Height;//获取图形的高度
-                RectangleF rect = new RectangleF(0.0f, 0.0f, (float)width1, (float)height1);
+                RectangleF rect = new RectangleF(0.0f, 0.0f, width1, height1);
                 // dstbmp is a second copy of a clone, so neither the shown image nor
                 // gBitmapSourcePic is touched.
                 Bitmap dstbmp = srcbmp.Clone(rect, System.Drawing.Imaging.PixelFormat.Undefined);
@@ -981,7 +981,7 @@ namespace PictureColorHandler
                 Bitmap srcbmp = (Bitmap)pictureBox1.Image.Clone();//复制图像
                 int width = srcbmp.Width;//获取图形的宽度
                 int height = srcbmp.Height;//获取图形的高度
-                RectangleF rect = new RectangleF(0.0f, 0.0f, (float)width, (float)height);
+                RectangleF rect = new RectangleF(0.0f, 0.0f, width, height);
                 Bitmap dstbmp = srcbmp.Clone(rect, System.Drawing.Imaging.PixelFormat.Undefined);
 
                 int i, j, d_pixel;
