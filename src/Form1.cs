@@ -391,7 +391,7 @@ namespace PictureColorHandler
                 {
                     Color color1 = image2.GetPixel(i, j);
                     int avg = 0;
-                    int gray = 0, R = 0, G = 0, B = 0;
+                    int R = 0, G = 0, B = 0;
                     R = color1.R;
                     G = color1.G;
                     B = color1.B;
@@ -943,9 +943,7 @@ namespace PictureColorHandler
                     d = 0;
                     d_v = 0;
                 }
-                // Post-increment hands the current values (100, 100, or 0, 0) to s; the increments
-                // are never read.
-                Size s = new Size(d++, d_v++);//s为螺旋方向
+                Size s = new Size(d, d_v);//s为螺旋方向
                 Graphics g = pictureBox1.CreateGraphics();
                 Rectangle ClientRect = pictureBox1.ClientRectangle;//获取客户端矩形
                 Point[] P = new Point[3]; //定义类型为Point的数组
