@@ -611,7 +611,7 @@ namespace PictureColorHandler
                 Bitmap image1 = new Bitmap(picWidth, picHeight);
                 Bitmap image2 = (Bitmap)pictureBox1.Image;
                 Color color;
-                System.Random Random = new System.Random();
+                System.Random random = new System.Random();
                 for (int i = 1; i < picWidth - 1; i++)
                 {
                     for (int j = 1; j < picHeight - 1; j++)
@@ -619,7 +619,7 @@ namespace PictureColorHandler
                         // k % 19 gives an offset of 0..18 applied to both axes, so each pixel is
                         // taken from up to 18 pixels down and right along the diagonal; e.g. k =
                         // 40 gives offset 2.
-                        int k = Random.Next(123456);
+                        int k = random.Next(123456);
                         int newX = i + k % 19;
                         int newY = j + k % 19;
                         // Offsets past the right or bottom edge are clamped to the last column or
@@ -989,12 +989,12 @@ namespace PictureColorHandler
                     for (j = 0; j < height; j++)
                     {
                         pixel = dstbmp.GetPixel(i, j); //获取点坐标得点的像素
-                        int gray_ = (pixel.R + pixel.G + pixel.B) / 3; //获取该像素的平均值
+                        int gray = (pixel.R + pixel.G + pixel.B) / 3; //获取该像素的平均值
                         d_pixel = 0;//①还是采用对每个点进行二值化
                         // This is a threshold on the plain channel mean: a mean of 128 or more
                         // becomes white, anything lower becomes black; e.g. (200, 100, 90)
                         // averages 130 and turns white.
-                        if (gray_ >= 128)
+                        if (gray >= 128)
                         {
                             d_pixel = 255;
                         }
