@@ -72,7 +72,7 @@ namespace PictureColorHandler
         {
             string currdir = Application.StartupPath;
 
-            string filename = currdir + "\\\\update.exe";
+            string filename = currdir + "\\update.exe";
 
             // This runs before the existence check so that a pending "update.exe.new" is promoted
             // to the real name and started on this same close.
